@@ -39,7 +39,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     /// <summary>
-    /// 0 not started, 1 starting, 2 started.
+    /// 0 not started; the native step sets 2, started.
     /// </summary>
     [System.Runtime.CompilerServices.FixedAddressValueType()]
     internal static int __native_startup_state;
@@ -80,7 +80,6 @@ internal partial class Module1
         InitializedNative = b.Progress.State.Started;
         if (IsDefaultDomain && ajy() && !rf && __native_startup_state == 0)
         {
-            __native_startup_state = 1;
             __native_startup_state = 2;
             rf = true;
             ro = true;
