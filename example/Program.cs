@@ -28,8 +28,8 @@ internal static unsafe class Program
     {
         if (args.Length == 0 || Array.Exists(args, arg => arg.IndexOf('=') <= 0))
         {
-            Console.Error.WriteLine("usage: MOIS.Example name=value [name=value ...]");
-            Console.Error.WriteLine("  e.g. MOIS.Example WINDOW=42 w32_mouse=DISCL_FOREGROUND w32_mouse=DISCL_NONEXCLUSIVE");
+            Console.Error.WriteLine("usage: InputModule.Example name=value [name=value ...]");
+            Console.Error.WriteLine("  e.g. InputModule.Example WINDOW=42 w32_mouse=DISCL_FOREGROUND w32_mouse=DISCL_NONEXCLUSIVE");
             return 1;
         }
 
