@@ -8,14 +8,14 @@ namespace b
     }
 
     /// <summary>
-    /// Thrown when cleaning up after a failed load fails too: the cleanup failure is the inner
-    /// exception and the original failure is NestedException.
+    /// Thrown when cleaning up after a failed load fails too: the original failure is the inner
+    /// exception and the cleanup failure is NestedException.
     /// </summary>
     public class ModuleLoadExceptionHandlerException : ModuleLoadException
     {
         public readonly System.Exception NestedException;
 
-        public ModuleLoadExceptionHandlerException(System.Exception nestedException, System.Exception innerException)
+        public ModuleLoadExceptionHandlerException(System.Exception innerException, System.Exception nestedException)
             : base("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException)
         {
             NestedException = nestedException;

@@ -70,8 +70,8 @@ public unsafe class StartupTests
         Module1._AtModuleExit_m(&Throw);
         var reported = Assert.Throws<b.ModuleLoadExceptionHandlerException>(() => Module1.Cleanup(null, given));
         Assert.Equal(1, Module1.rg);
-        Assert.Same(given, reported.NestedException);
-        Assert.IsType<System.InvalidOperationException>(reported.InnerException);
+        Assert.Same(given, reported.InnerException);
+        Assert.IsType<System.InvalidOperationException>(reported.NestedException);
     }
 
     [Fact]
