@@ -308,15 +308,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool EnvelopeIsUsed(OIS.Envelope* t)
     {
-        byte result;
-
-        if ((*(ushort*)((nint)t + 4) | *(ushort*)((nint)t + 6) | *(ushort*)((nint)t + 8) | *(ushort*)((nint)t + 10)) != 0) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return (*(ushort*)((nint)t + 4) | *(ushort*)((nint)t + 6) | *(ushort*)((nint)t + 8) | *(ushort*)((nint)t + 10)) != 0;
     }
 
     /// <summary>
@@ -453,14 +445,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ParamTreeEmpty(std.aq* t)
     {
-        int result;
-        if (ParamTreeSize(t) == 0) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return ParamTreeSize(t) == 0;
     }
 
     internal static unsafe void ParamTreeClear(std.aq* t)
@@ -531,17 +516,10 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        int result;
 
         // Equal means the same node, read at offset 4. The end() of one tree equals only the end()
         // of that same tree.
-        if (*(int*)((nint)t + 4) == *(int*)((nint)_Right + 4)) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return *(int*)((nint)t + 4) == *(int*)((nint)_Right + 4);
     }
 
     internal static unsafe std.at.iterator* DeviceTreeBegin(std.at* t, std.at.iterator* x)
@@ -582,14 +560,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool DeviceTreeEmpty(std.at* t)
     {
-        int result;
-        if (DeviceTreeSize(t) == 0) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return DeviceTreeSize(t) == 0;
     }
 
     internal static unsafe void DeviceTreeClear(std.at* t)
@@ -649,15 +620,8 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        int result;
 
-        if (*(int*)((nint)t + 4) == *(int*)((nint)_Right + 4)) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return *(int*)((nint)t + 4) == *(int*)((nint)_Right + 4);
     }
 
     /// <summary>
@@ -1007,14 +971,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ParamConstIteratorNotEquals(std.aq.const_iterator* t, std.aq.const_iterator* _Right)
     {
-        int result;
-        if (!ParamConstIteratorEquals(t, _Right)) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return !ParamConstIteratorEquals(t, _Right);
     }
 
     internal static unsafe void ParamConstIteratorDec(std.aq.const_iterator* t)
@@ -1277,14 +1234,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool DeviceConstIteratorNotEquals(std.at.const_iterator* t, std.at.const_iterator* _Right)
     {
-        int result;
-        if (!DeviceConstIteratorEquals(t, _Right)) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return !DeviceConstIteratorEquals(t, _Right);
     }
 
     /// <summary>
@@ -1659,27 +1609,13 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorSameContainer(std._Iterator_base_aux* t, std._Iterator_base_aux* _Other)
     {
-        int result;
-        if (*(int*)t == *(int*)_Other) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return *(int*)t == *(int*)_Other;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorHasContainer(std._Iterator_base_aux* t)
     {
-        int result;
-        if (*(int*)t != 0) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return *(int*)t != 0;
     }
 
     internal static unsafe void SwapChars(sbyte* _Left, sbyte* _Right)
@@ -1767,14 +1703,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool EffectTreeEmpty(std.f* t)
     {
-        int result;
-        if (EffectTreeSize(t) == 0) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return EffectTreeSize(t) == 0;
     }
 
     internal static unsafe std.f.iterator* EffectTreeLowerBound(std.f* t, std.f.iterator* x, OIS.Effect.EForce* _Keyval)
@@ -1958,14 +1887,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool EffectKeyLess(std.g* t, OIS.Effect.EForce* _Left, OIS.Effect.EForce* _Right)
     {
-        int result;
-        if (*(int*)_Left < *(int*)_Right) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return *(int*)_Left < *(int*)_Right;
     }
 
     internal static unsafe std.db* EffectIteratorDeref(std.f.iterator* t)
@@ -2241,14 +2163,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool EffectConstIteratorNotEquals(std.f.const_iterator* t, std.f.const_iterator* _Right)
     {
-        int result;
-        if (!EffectConstIteratorEquals(t, _Right)) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return !EffectConstIteratorEquals(t, _Right);
     }
 
     internal static unsafe std.dd._Node* EffectConstIteratorNode(std.f.const_iterator* t)
@@ -2488,15 +2403,8 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        int result;
 
-        if (*(int*)((nint)t + 4) == *(int*)((nint)_Right + 4)) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return *(int*)((nint)t + 4) == *(int*)((nint)_Right + 4);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -2622,15 +2530,8 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool BitReferenceValue(std.dw* t)
     {
-        int result;
         // Tests one bit of the referenced word; for example, bit 5 uses mask 0x20.
-        if ((*BitReferenceWord(t) & BitReferenceMask(t)) != 0) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return (*BitReferenceWord(t) & BitReferenceMask(t)) != 0;
     }
 
     /// <summary>
@@ -2992,16 +2893,9 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool MouseStateButtonDown(OIS.MouseState* t, OIS.MouseButtonID button)
     {
-        bool result;
         // Button N is bit N of the mask at offset 56, so ID 2 tests 0x4. C# uses only the low five
         // bits of a shift count, so IDs must stay in 0..31; ID 33 would test bit 1.
-        if ((*(int*)((nint)t + 56) & 1 << (int)button) == 0) {
-            result = false;
-        } else {
-            result = true;
-        }
-        bool result2 = result;
-        return result2;
+        return (*(int*)((nint)t + 56) & 1 << (int)button) != 0;
     }
 
     /// <summary>
@@ -3295,14 +3189,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool DeviceKeyLess(std.av* t, OIS.Type* _Left, OIS.Type* _Right)
     {
-        int result;
-        if (*(int*)_Left < *(int*)_Right) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        bool result2 = result != 0;
-        return result2;
+        return *(int*)_Left < *(int*)_Right;
     }
 
     internal static unsafe std.ck* DeviceIteratorDeref(std.at.iterator* t)
@@ -3979,13 +3866,7 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
-        int result;
-        if (all() == null) {
-            result = 0;
-        } else {
-            result = 1;
-        }
-        return (byte)result != 0;
+        return all() != null;
     }
 
     [System.Diagnostics.DebuggerStepThrough()]
