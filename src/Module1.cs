@@ -2417,8 +2417,7 @@ internal partial class Module1
         // never read and true is returned.
         if (*(byte*)((nint)t + 8) != 0)
         {
-            var temp_result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).ButtonPressed((MOIS.JoyStickEvent)arg, button);
-            result = temp_result;
+            result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).ButtonPressed((MOIS.JoyStickEvent)arg, button);
         } else {
             result = true;
         }
@@ -2432,8 +2431,7 @@ internal partial class Module1
 
         if (*(byte*)((nint)t + 9) != 0)
         {
-            var temp_result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).ButtonReleased((MOIS.JoyStickEvent)arg, button);
-            result = temp_result;
+            result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).ButtonReleased((MOIS.JoyStickEvent)arg, button);
         } else {
             result = true;
         }
@@ -2447,8 +2445,7 @@ internal partial class Module1
 
         if (*(byte*)((nint)t + 10) != 0)
         {
-            var temp_result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).AxisMoved((MOIS.JoyStickEvent)arg, axis);
-            result = temp_result;
+            result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).AxisMoved((MOIS.JoyStickEvent)arg, axis);
         } else {
             result = true;
         }
@@ -2462,8 +2459,7 @@ internal partial class Module1
 
         if (*(byte*)((nint)t + 11) != 0)
         {
-            var temp_result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).SliderMoved((MOIS.JoyStickEvent)param1, index);
-            result = temp_result;
+            result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).SliderMoved((MOIS.JoyStickEvent)param1, index);
         } else {
             result = true;
         }
@@ -2477,8 +2473,7 @@ internal partial class Module1
 
         if (*(byte*)((nint)t + 12) != 0)
         {
-            var temp_result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).PovMoved((MOIS.JoyStickEvent)arg, index);
-            result = temp_result;
+            result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).PovMoved((MOIS.JoyStickEvent)arg, index);
         } else {
             result = true;
         }
@@ -2492,8 +2487,7 @@ internal partial class Module1
 
         if (*(byte*)((nint)t + 13) != 0)
         {
-            var temp_result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).Vector3Moved((MOIS.JoyStickEvent)arg, index);
-            result = temp_result;
+            result = JoyStickReceiverRootTarget((az*)((nint)t + 4)).Vector3Moved((MOIS.JoyStickEvent)arg, index);
         } else {
             result = true;
         }
@@ -2767,8 +2761,7 @@ internal partial class Module1
         // clear the result is true and the handle is not read.
         if (*(byte*)((nint)t + 8) != 0)
         {
-            var temp_result = KeyReceiverRootTarget((ba*)((nint)t + 4)).KeyPressed((MOIS.KeyEvent)arg);
-            result = temp_result;
+            result = KeyReceiverRootTarget((ba*)((nint)t + 4)).KeyPressed((MOIS.KeyEvent)arg);
         } else {
             result = true;
         }
@@ -2782,8 +2775,7 @@ internal partial class Module1
 
         if (*(byte*)((nint)t + 9) != 0)
         {
-            var temp_result = KeyReceiverRootTarget((ba*)((nint)t + 4)).KeyReleased((MOIS.KeyEvent)arg);
-            result = temp_result;
+            result = KeyReceiverRootTarget((ba*)((nint)t + 4)).KeyReleased((MOIS.KeyEvent)arg);
         } else {
             result = true;
         }
@@ -2813,8 +2805,7 @@ internal partial class Module1
         // Flag bytes are at 8, 9 and 10 for moved, pressed and released, and the handle is at 4.
         if (*(byte*)((nint)t + 8) != 0)
         {
-            var temp_result = MouseReceiverRootTarget((bb*)((nint)t + 4)).MouseMoved((MOIS.MouseEvent)arg);
-            result = temp_result;
+            result = MouseReceiverRootTarget((bb*)((nint)t + 4)).MouseMoved((MOIS.MouseEvent)arg);
         } else {
             result = true;
         }
@@ -2828,8 +2819,7 @@ internal partial class Module1
 
         if (*(byte*)((nint)t + 9) != 0)
         {
-            var temp_result = MouseReceiverRootTarget((bb*)((nint)t + 4)).MousePressed((MOIS.MouseEvent)arg, (MOIS.MouseButtonID)id);
-            result = temp_result;
+            result = MouseReceiverRootTarget((bb*)((nint)t + 4)).MousePressed((MOIS.MouseEvent)arg, (MOIS.MouseButtonID)id);
         } else {
             result = true;
         }
@@ -2843,8 +2833,7 @@ internal partial class Module1
 
         if (*(byte*)((nint)t + 10) != 0)
         {
-            var temp_result = MouseReceiverRootTarget((bb*)((nint)t + 4)).MouseReleased((MOIS.MouseEvent)arg, (MOIS.MouseButtonID)id);
-            result = temp_result;
+            result = MouseReceiverRootTarget((bb*)((nint)t + 4)).MouseReleased((MOIS.MouseEvent)arg, (MOIS.MouseButtonID)id);
         } else {
             result = true;
         }
