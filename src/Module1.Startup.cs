@@ -160,7 +160,7 @@ internal partial class Module1
                     _End = _Begin + _Count;
                     __exit_list_size_app_domain = _Size;
                 }
-                *_End = _encode_pointer((void*)pf);
+                *_End = _encode_pointer(pf);
                 __onexitbegin_app_domain = _encode_pointer(_Begin);
                 __onexitend_app_domain = _encode_pointer(_End + 1);
                 result = 0;
@@ -243,6 +243,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ale(std._Fac_node* t)
     {
-        delete((void*)ank(*(std.locale.facet**)((nint)t + 4)));
+        delete(ank(*(std.locale.facet**)((nint)t + 4)));
     }
 }

@@ -335,9 +335,9 @@ internal partial class Module1
     {
         ParamListDestroy(t);
         if ((x & 1u) != 0) {
-            delete((void*)t);
+            delete(t);
         }
-        void* result = (void*)t;
+        void* result = t;
         return result;
     }
 
@@ -357,9 +357,9 @@ internal partial class Module1
     {
         DeviceListDestroy(t);
         if ((x & 1u) != 0) {
-            delete((void*)t);
+            delete(t);
         }
-        void* result = (void*)t;
+        void* result = t;
         return result;
     }
 
@@ -939,7 +939,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ParamNodeDeallocate(std.bw* t, std.bk._Node* _Ptr, uint __unnamed001)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void ParamNodeDestroy(std.bw* t, std.bk._Node* _Ptr)
@@ -1205,7 +1205,7 @@ internal partial class Module1
 
     internal static unsafe void DeviceNodeDeallocate(std.cg* t, std.bl._Node* _Ptr, uint __unnamed001)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void DeviceNodeDestroy(std.cg* t, std.bl._Node* _Ptr)
@@ -1517,9 +1517,9 @@ internal partial class Module1
         ParamNodeFinalize(t);
 
         if ((x & 1) != 0) {
-            delete((void*)t);
+            delete(t);
         }
-        void* result = (void*)t;
+        void* result = t;
         return result;
     }
 
@@ -1528,9 +1528,9 @@ internal partial class Module1
         DeviceNodeFinalize(t);
 
         if ((x & 1) != 0) {
-            delete((void*)t);
+            delete(t);
         }
-        void* result = (void*)t;
+        void* result = t;
         return result;
     }
 
@@ -1589,7 +1589,7 @@ internal partial class Module1
     internal static unsafe void AuxContDeallocate(std.cl* t, std._Aux_cont* _Ptr, uint __unnamed001)
     {
 
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void ContainerBaseAuxDestroy(std._Container_base_aux* t)
@@ -1673,9 +1673,9 @@ internal partial class Module1
     {
         EffectListDestroy(t);
         if ((x & 1) != 0) {
-            delete((void*)t);
+            delete(t);
         }
-        void* result = (void*)t;
+        void* result = t;
         return result;
     }
 
@@ -2393,7 +2393,7 @@ internal partial class Module1
     internal static unsafe void EffectNodeDeallocate(std.dq* t, std.dd._Node* _Ptr, uint __unnamed001)
     {
 
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -3777,9 +3777,9 @@ internal partial class Module1
         ale(t);
 
         if ((x & 1) != 0) {
-            delete((void*)t);
+            delete(t);
         }
-        void* result = (void*)t;
+        void* result = t;
         return result;
     }
 
@@ -3819,7 +3819,7 @@ internal partial class Module1
         finally
         {
             if (!__CxxCallUnwindDelDtor) {
-                delete((void*)_Newnode);
+                delete(_Newnode);
             }
         }
 
@@ -3952,7 +3952,7 @@ internal partial class Module1
         // up.
         int result = 0;
 
-        if (EnsureLockInitialized() == true)
+        if (EnsureLockInitialized())
         {
             // 128 bytes for 32 entries gives 4 bytes per function pointer. The begin pointer is
             // stored encoded and must be decoded before use, and end starts equal to begin, i.e.
@@ -3970,7 +3970,7 @@ internal partial class Module1
     internal static unsafe int _initatexit_app_domain()
     {
 
-        if (EnsureLockInitialized() == true)
+        if (EnsureLockInitialized())
         {
             // Same layout as in _initatexit_m: 32 four-byte entries, with the begin pointer
             // encoded and end equal to begin.
