@@ -1460,18 +1460,13 @@ internal partial class Module1
 
     internal static unsafe void ParamNodePtrConstructValue(std.bk._Node** _Ptr, std.bk._Node** _Val)
     {
-        std.bk._Node** _Newptr;
-        void* _Wherevar = _Ptr;
         // This calls the two-argument placement @new defined below, which returns _Ptr itself. The
         // branch therefore only stores *_Val into *_Ptr, and a null _Ptr skips the write.
-        std.bk._Node** _Newvect = (std.bk._Node**)@new(4u, _Wherevar);
+        std.bk._Node** _Newvect = (std.bk._Node**)@new(4u, _Ptr);
 
         if (_Newvect != null)
         {
             *(int*)_Newvect = *(int*)_Val;
-            _Newptr = _Newvect;
-        } else {
-            _Newptr = null;
         }
     }
 
@@ -1483,16 +1478,11 @@ internal partial class Module1
 
     internal static unsafe void DeviceNodePtrConstructValue(std.bl._Node** _Ptr, std.bl._Node** _Val)
     {
-        std.bl._Node** _Newptr;
-        void* _Wherevar = _Ptr;
-        std.bl._Node** _Newvect = (std.bl._Node**)@new(4u, _Wherevar);
+        std.bl._Node** _Newvect = (std.bl._Node**)@new(4u, _Ptr);
 
         if (_Newvect != null)
         {
             *(int*)_Newvect = *(int*)_Val;
-            _Newptr = _Newvect;
-        } else {
-            _Newptr = null;
         }
     }
 
@@ -2085,16 +2075,11 @@ internal partial class Module1
 
     internal static unsafe void EffectNodePtrConstructValue(std.dd._Node** _Ptr, std.dd._Node** _Val)
     {
-        std.dd._Node** _Newptr;
-        void* _Wherevar = _Ptr;
-        std.dd._Node** _Newvect = (std.dd._Node**)@new(4u, _Wherevar);
+        std.dd._Node** _Newvect = (std.dd._Node**)@new(4u, _Ptr);
 
         if (_Newvect != null)
         {
             *(int*)_Newvect = *(int*)_Val;
-            _Newptr = _Newvect;
-        } else {
-            _Newptr = null;
         }
     }
 
@@ -3759,9 +3744,8 @@ internal partial class Module1
                 // the node being freed.
                 ru = *(std._Fac_node**)ru;
 
-                void* _Val;
                 // Bit 0 is set, so each node is finalized through ale and then freed.
-                _Val = FacNodeDelete(_Fac_head_rec, 1);
+                FacNodeDelete(_Fac_head_rec, 1);
             }
         }
         finally
