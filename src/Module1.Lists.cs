@@ -240,7 +240,6 @@ internal partial class Module1
         return x;
     }
 
-
     /// <summary>
     /// Destroys both strings of a param value, the second first.
     /// </summary>
@@ -489,7 +488,6 @@ internal partial class Module1
         return x;
     }
 
-
     /// <summary>
     /// Allocates room for _Count effect nodes of 24 bytes each.
     /// </summary>
@@ -600,7 +598,6 @@ internal partial class Module1
         EffectTreeUpperBound(t, (std.f.const_iterator*)((nint)x + 8), _Keyval);
         return x;
     }
-
 
     internal static unsafe std._Aux_cont* zn(uint _Count, int __unnamed001)
     {
