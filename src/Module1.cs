@@ -3358,55 +3358,27 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInDllMain()
     {
-        int result;
-
-        if (__native_dllmain_reason == 4294967295u) {
-            result = 0;
-        } else {
-            result = 1;
-        }
-        return (byte)result != 0;
+        return __native_dllmain_reason != uint.MaxValue;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInProcessAttach()
     {
-        int result;
-
         // 1 is DLL_PROCESS_ATTACH.
-        if (__native_dllmain_reason == 1u) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return __native_dllmain_reason == 1u;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInProcessDetach()
     {
-        int result;
-
         // 0 is DLL_PROCESS_DETACH, so a zeroed reason reads as detach here.
-        if (__native_dllmain_reason == 0u) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return __native_dllmain_reason == 0u;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInVcclrit()
     {
-        int result;
-
-        if (__native_vcclrit_reason == 4294967295u) {
-            result = 0;
-        } else {
-            result = 1;
-        }
-        return (byte)result != 0;
+        return __native_vcclrit_reason != uint.MaxValue;
     }
 
     /// <summary>
@@ -3417,36 +3389,19 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsSafeForManagedCode()
     {
-        int result, result2;
-        if (__native_dllmain_reason == 4294967295u) {
-            result = 0;
-        } else {
-            result = 1;
-        }
-        if ((byte)result == 0) {
+        if (__native_dllmain_reason == uint.MaxValue) {
             return true;
         }
-        if (__native_vcclrit_reason == 4294967295u) {
-            result2 = 0;
-        } else {
-            result2 = 1;
-        }
-        if ((byte)result2 != 0) {
+        if (__native_vcclrit_reason != uint.MaxValue) {
             return true;
         }
-        int result3;
-        if ((byte)((__native_dllmain_reason == 1u) ? 1 : 0) == 0 && (byte)((__native_dllmain_reason == 0u) ? 1 : 0) == 0) {
-            result3 = 1;
-        } else {
-            result3 = 0;
-        }
-        return (byte)result3 != 0;
+        return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
     }
 
     internal static unsafe int KeepAliveCallback(void* cookie)
     {
 
-        System.GC.KeepAlive(2147483647);
+        System.GC.KeepAlive(int.MaxValue);
         int result = 0;
         return result;
     }
@@ -3454,17 +3409,10 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsInitialization()
     {
-        int result;
-
         // True when ajx() holds and rd is clear, or when ajy() holds, rf is clear and
         // __native_startup_state is 0. UninitializeDefaultDomain clears rd and rf, so after it has
         // run this can report true again.
-        if (ajx() && !rd || ajy() && !rf && __native_startup_state == 0) {
-            result = 1;
-        } else {
-            result = 0;
-        }
-        return (byte)result != 0;
+        return ajx() && !rd || ajy() && !rf && __native_startup_state == 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
